@@ -1,0 +1,6 @@
+namespace Zalvotia.Ics.SmsManagement.Enums;
+
+public enum SmsSendState
+{
+    Complete
+}

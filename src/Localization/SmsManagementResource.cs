@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.SmsManagement.Localization;
+
+public class SmsManagementResource
+{
+}

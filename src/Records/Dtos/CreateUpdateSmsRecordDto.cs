@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.SmsManagement.Records.Dtos;
+
+public class CreateUpdateSmsRecordDto
+{
+}
