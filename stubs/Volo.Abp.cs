@@ -1,5 +1,5 @@
 // Stand-ins for ABP's Ddd, Guids, MultiTenancy and AutoMapper packages, which no registry serves: called members only.
-// Permission checks and tenant resolution are host services: not rebuilt, nor is map validation.
+// Permission checks (all pass) and tenant resolution are host services: not rebuilt, nor is map validation.
 using AutoMapper;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Options;
@@ -27,6 +27,7 @@ namespace Volo.Abp.Application.Services
         protected Type LocalizationResource { get; set; }
         protected Type ObjectMapperContext { get; set; }
         protected CurrentTenant CurrentTenant { get; } = new();
+        protected Task CheckPolicyAsync(string policyName) => Task.CompletedTask;
     }
 
     public abstract class ReadOnlyAppService<TEntity, TEntityDto, TKey, TGetListInput> : ApplicationService

@@ -40,6 +40,7 @@ namespace Zalvotia.Ics.SmsManagement.Records
         public virtual async Task<SmsRecordDto> SendAsync(SendSmsRecordDto input)
         {
             Logger.LogInformation("[SmsRecordAppService] SendAsync");
+            await CheckPolicyAsync(GetPolicyName);
             var SmsMessage = new SmsMessage(input.PhoneNumbers.Select(item=> item.IndexOf("+86") ==0  ? item: "+86" + item).ToArray());
             SmsMessage.TemplateId = input.TemplateId;
             SmsMessage.TemplateParamSet = input.TemplateParamSet;
@@ -47,7 +48,7 @@ namespace Zalvotia.Ics.SmsManagement.Records
             
             var SmsId = _guidGenerator.Create();
             SmsRecord smsRecord = new SmsRecord(SmsId, CurrentTenant.Id, DateTime.Now, input.SmsServer, input.Module, String.Join(",", input.PhoneNumbers), input.TemplateId, String.Join(",", input.TemplateParamSet), SmsSendState.Complete, sendResult);
-            smsRecord.TenantId = input.TenantId;
+            smsRecord.TenantId = CurrentTenant.Id ?? input.TenantId;
             smsRecord = await _repository.InsertAsync(smsRecord);
             return await MapToGetListOutputDtoAsync(smsRecord);
         }
