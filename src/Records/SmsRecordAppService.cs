@@ -41,10 +41,10 @@ namespace Zalvotia.Ics.SmsManagement.Records
         {
             Logger.LogInformation("[SmsRecordAppService] SendAsync");
             await CheckPolicyAsync(GetPolicyName);
-            var SmsMessage = new SmsMessage(input.PhoneNumbers.Select(item=> item.IndexOf("+86") ==0  ? item: "+86" + item).ToArray());
-            SmsMessage.TemplateId = input.TemplateId;
-            SmsMessage.TemplateParamSet = input.TemplateParamSet;
-            var sendResult = await _smsSender.SendAsync(SmsMessage);
+            var smsMessage = new SmsMessage(input.PhoneNumbers.Select(item=> item.IndexOf("+86") ==0  ? item: "+86" + item).ToArray());
+            smsMessage.TemplateId = input.TemplateId;
+            smsMessage.TemplateParamSet = input.TemplateParamSet;
+            var sendResult = await _smsSender.SendAsync(smsMessage);
             
             var SmsId = _guidGenerator.Create();
             SmsRecord smsRecord = new SmsRecord(SmsId, CurrentTenant.Id, DateTime.Now, input.SmsServer, input.Module, String.Join(",", input.PhoneNumbers), input.TemplateId, String.Join(",", input.TemplateParamSet), SmsSendState.Complete, sendResult);
