@@ -46,8 +46,7 @@ namespace Zalvotia.Ics.SmsManagement.Records
             smsMessage.TemplateParamSet = input.TemplateParamSet;
             var sendResult = await _smsSender.SendAsync(smsMessage);
             
-            var SmsId = _guidGenerator.Create();
-            SmsRecord smsRecord = new SmsRecord(SmsId, CurrentTenant.Id, DateTime.Now, input.SmsServer, input.Module, String.Join(",", input.PhoneNumbers), input.TemplateId, String.Join(",", input.TemplateParamSet), SmsSendState.Complete, sendResult);
+            SmsRecord smsRecord = new SmsRecord(_guidGenerator.Create(), CurrentTenant.Id, DateTime.Now, input.SmsServer, input.Module, String.Join(",", input.PhoneNumbers), input.TemplateId, String.Join(",", input.TemplateParamSet), SmsSendState.Complete, sendResult);
             smsRecord.TenantId = CurrentTenant.Id ?? input.TenantId;
             smsRecord = await _repository.InsertAsync(smsRecord);
             return await MapToGetListOutputDtoAsync(smsRecord);
